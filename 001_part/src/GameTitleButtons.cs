@@ -35,6 +35,7 @@ public class GameTitleButtons : MonoBehaviour {
 
     public void LoadLevel()
     {
+        GameManager.mode = Mode;
         // Scene GamePlay must be listed in the build settings to load.
         Application.LoadLevel("GamePlay");
     }

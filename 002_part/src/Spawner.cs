@@ -64,6 +64,7 @@ public class Spawner : MonoBehaviour{
 		// Starting with nextSpawn at 0 makes the first spawn happen on the first frame after load.
 		lastSpawn = Time.timeSinceLevelLoad;
 		nextSpawn = 0;
+		speedUp = Time.timeSinceLevelLoad;
 	}
 	// Update is called once per frame
 	public virtual void Update () {
