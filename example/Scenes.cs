@@ -72,7 +72,7 @@ public static class Scenes
 			var art = field.FieldType == typeof(Texture) || field.FieldType == typeof(Texture2D) ? new Texture2D(64, 64)
 				: field.FieldType == typeof(Sprite) ? new Sprite()
 				: field.FieldType == typeof(AudioClip) ? new AudioClip() : (Object)null;
-			if (art is null || field.IsStatic) continue;
+			if (art is null) continue;
 			art.name = field.Name;
 			field.SetValue(component, art);
 		}

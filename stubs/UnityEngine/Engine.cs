@@ -96,7 +96,7 @@ namespace UnityEngine
 			MoveBodies();
 			foreach (var b in Started()) Send(b, "Update");
 			foreach (var r in routines.ToList())
-				if (Time.time >= r.next - 0.0001f && !r.owner.destroyed && !Step(r)) routines.Remove(r);
+				if (Time.time >= r.next - 0.0001f && !Step(r)) routines.Remove(r);
 			foreach (var o in live.ToList())
 			{
 				if (InView(o)) o.seen = true;
@@ -155,10 +155,7 @@ namespace UnityEngine
 			return clone;
 		}
 
-		internal static void Destroy(GameObject o)
-		{
-			if (!toDestroy.Contains(o)) toDestroy.Add(o);
-		}
+		internal static void Destroy(GameObject o) => toDestroy.Add(o);
 
 		internal static void InvokeRepeating(MonoBehaviour owner, string name, float time, float rate)
 			=> routines.Add(new Routine { owner = owner, method = Method(owner.GetType(), name), next = Time.time + time, rate = rate });
