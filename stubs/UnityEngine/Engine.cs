@@ -190,15 +190,18 @@ namespace UnityEngine
 		{
 			foreach (var body in live.Select(o => o.GetComponent<Rigidbody2D>()).Where(b => b != null).ToList())
 				body.transform.position = body.transform.position + (Vector3)body.velocity * Time.deltaTime;
-			var boxes = live.Select(o => o.GetComponent<BoxCollider2D>()).Where(b => b != null).ToList();
+			var boxes = live.Select(o => o.GetComponent<BoxCollider2D>()).Where(b => b != null).Select(b => (box: b, bounds: Bounds(b.gameObject))).ToList();
 			var now = new HashSet<(Collider2D, Collider2D)>();
 			for (int i = 0; i < boxes.Count; i++)
 				for (int j = i + 1; j < boxes.Count; j++)
-					if (Overlap(Bounds(boxes[i].gameObject), Bounds(boxes[j].gameObject)) && now.Add((boxes[i], boxes[j])) && !touching.Contains((boxes[i], boxes[j])))
+				{
+					var (a, b) = (boxes[i].box, boxes[j].box);
+					if (Overlap(boxes[i].bounds, boxes[j].bounds) && now.Add((a, b)) && !touching.Contains((a, b)))
 					{
-						Tell(boxes[i].gameObject, "OnTriggerEnter2D", boxes[j]);
-						Tell(boxes[j].gameObject, "OnTriggerEnter2D", boxes[i]);
+						Tell(a.gameObject, "OnTriggerEnter2D", b);
+						Tell(b.gameObject, "OnTriggerEnter2D", a);
 					}
+				}
 			touching = now;
 		}
 
