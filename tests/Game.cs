@@ -29,5 +29,19 @@ static class Game
 		return output.ToString();
 	}
 
+	/// <summary>Opens the title through the splash, which sets the font size that the screens' buttons are sized by.</summary>
+	public static void OpenTitle()
+	{
+		Open("Splash");
+		Run("tap 1 1");
+	}
+
+	/// <summary>Opens the scene as the game does, so that what lives on through loads stays.</summary>
+	public static void Load(string scene)
+	{
+		Application.LoadLevel(scene);
+		Run("wait 0");
+	}
+
 	public static GameObject Find(string name) => Engine.objects.First(o => o.name == name);
 }

@@ -23,15 +23,12 @@ public class GameOverTests
 	[Fact]
 	public void Try_again_starts_a_new_game_and_back_opens_the_title()
 	{
-		Game.Open("Splash");
-		Game.Run("tap 1 1");
+		Game.OpenTitle();
 		GameManager.score = 12;
-		Application.LoadLevel("TryAgain");
-		Game.Run("wait 0");
+		Game.Load("TryAgain");
 		Assert.Contains("scene GamePlay", Game.Run("tap 360 650"));
 		Assert.Equal(0, GameManager.score);
-		Application.LoadLevel("TryAgain");
-		Game.Run("wait 0");
+		Game.Load("TryAgain");
 		Assert.Contains("scene GameTitle", Game.Run("tap 360 1060"));
 	}
 
@@ -47,8 +44,7 @@ public class GameOverTests
 		Assert.Contains("twitter post", Game.Run("tap 438 110"));
 		Assert.Contains("open https://apps.example/app/id0000000000", Game.Run("tap 593 110"));
 		Assert.Contains("scene GamePlay", Game.Run("tap 360 650"));
-		Application.LoadLevel("TryAgain");
-		Game.Run("wait 0");
+		Game.Load("TryAgain");
 		Assert.Single(Regex.Matches(Game.Run("tap 438 110"), "Post Success!"));
 	}
 }

@@ -105,8 +105,7 @@ public class PlayTests
 		Assert.InRange(GameManager.score, 35, 37);
 		Assert.Equal(44, GameManager.speed);
 		Assert.DoesNotContain(Engine.objects, o => o.name.StartsWith("enemy") && o.transform.position.y < -Hero.camHeight - 1);
-		Application.LoadLevel("GamePlay");
-		Game.Run("wait 0");
+		Game.Load("GamePlay");
 		Object.Destroy(Game.Find("Hero"));
 		Game.Run("wait 4.1");
 		Assert.InRange(GameManager.score, 15, 17);

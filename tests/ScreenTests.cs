@@ -35,8 +35,7 @@ public class ScreenTests
 	[Fact]
 	public void Easy_and_Hard_select_the_mode_which_the_title_shows_again_after_the_credits()
 	{
-		Game.Open("Splash");
-		Game.Run("tap 1 1");
+		Game.OpenTitle();
 		Assert.Contains("button \"[ Hard ]\"", Game.Run("tap 480 990"));
 		Assert.Equal(2, GameManager.mode);
 		Assert.Contains("scene TutorialAbout", Game.Run("tap 610 1150"));
@@ -48,8 +47,7 @@ public class ScreenTests
 	[Fact]
 	public void Start_shows_the_tutorial_the_first_time_ever_and_again_once_the_preferences_are_cleared()
 	{
-		Game.Open("Splash");
-		Game.Run("tap 1 1");
+		Game.OpenTitle();
 		Assert.Contains("scene Tutorial01", Game.Run("tap 360 640"));
 		Game.Open("GameTitle", Game.prefs);
 		Assert.Contains("scene GamePlay", Game.Run("tap 360 640"));
@@ -64,8 +62,7 @@ public class ScreenTests
 	[Fact]
 	public void How_to_play_shows_both_hints_and_its_pages_lead_to_play()
 	{
-		Game.Open("Splash");
-		Game.Run("tap 1 1");
+		Game.OpenTitle();
 		var page = Game.Run("tap 200 1150");
 		Assert.Contains("T o u c h   B o t t o m   L e f t", page);
 		Assert.Contains("T o u c h   B o t t o m   R i g h t", page);
