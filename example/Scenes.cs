@@ -39,13 +39,13 @@ public static class Scenes
 		Add<Bullet>(bullet);
 		// The hero keeps 0.22 scaled units from the walls: half its width at its scale of 0.6.
 		var hero = Add<Hero>(Box(new GameObject("Hero"), 0.44f / 0.6f, 0.44f / 0.6f));
-		hero.transform.position = new Vector3(0, -Hero.camHeight + 1, 0);
+		hero.transform.position = new Vector3(0, -Camera.main.orthographicSize + 1, 0);
 		hero.bulletPrefab = bullet;
 		var explosion = Engine.Prefab("explosion");
 		explosion.AddComponent<SpriteRenderer>();
 		Add<Explosion>(explosion);
 		var spawner = Add<Spawner>(new GameObject("Spawner"));
-		spawner.transform.position = new Vector3(0, Spawner.camHeight + 1, 0);
+		spawner.transform.position = new Vector3(0, Camera.main.orthographicSize + 1, 0);
 		// Each obstacle is twice as wide as the margin that the spawner keeps from the walls for it.
 		float[] widths = { 0.968f, 1.948f, 2.868f, 3.848f };
 		for (int i = 0; i < widths.Length; i++)

@@ -29,11 +29,11 @@ public class EnemyWaveSpawner : MonoBehaviour{
 	                             
 	
 	[System.NonSerialized]
-	public static float camHeight = Camera.main.orthographicSize;
+	public static float camHeight;
 	[System.NonSerialized]
-	public static float camWidth = camHeight * Camera.main.aspect;
+	public static float camWidth;
 	[System.NonSerialized]
-	public static float scaleMulti = camWidth / 3.191279f;
+	public static float scaleMulti;
 	[System.NonSerialized]
 	public static Vector2 spawnPoint = new Vector2(0,0);
 	[System.NonSerialized]
@@ -61,8 +61,12 @@ public class EnemyWaveSpawner : MonoBehaviour{
 	
 	// Use this for initialization
 	public virtual void Start () {
+		camHeight = Camera.main.orthographicSize;
+		camWidth = camHeight * Camera.main.aspect;
+		scaleMulti = camWidth / 3.191279f;
 		lastSpawn = Time.timeSinceLevelLoad;
 		nextSpawn = 0;
+		speedUp = Time.timeSinceLevelLoad;
 	}
 	// Update is called once per frame
 	public virtual void Update () {

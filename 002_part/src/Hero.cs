@@ -5,14 +5,14 @@ using UnityEngine;
 public class Hero : UnityEngine.MonoBehaviour
 {
 	/// <summary>
-	/// Half-height and half-width of the view in world units, read once on first use of the class.
+	/// Half-height and half-width of the view in world units, read at Start.
 	/// </summary>
-	public static float camHeight = UnityEngine.Camera.main.orthographicSize;
-	public static float camWidth = camHeight * UnityEngine.Camera.main.aspect;
+	public static float camHeight;
+	public static float camWidth;
 	/// <summary>
 	/// Scale is relative to a view half-width of 3.191279, where it equals 1.
 	/// </summary>
-	public static float scaleMulti = camWidth / 3.191279f;
+	public static float scaleMulti;
 	public int direction;
 	public UnityEngine.GUISkin theSkin;
 	public UnityEngine.AudioClip clipShot;
@@ -28,6 +28,9 @@ public class Hero : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
+		camHeight = UnityEngine.Camera.main.orthographicSize;
+		camWidth = camHeight * UnityEngine.Camera.main.aspect;
+		scaleMulti = camWidth / 3.191279f;
 		sprite = (UnityEngine.SpriteRenderer)GetComponent(typeof(UnityEngine.SpriteRenderer));
 		UnityEngine.Application.targetFrameRate = 60;
 		transform.localScale = new UnityEngine.Vector3((scaleMulti * 0.6f), (scaleMulti * 0.6f), 1);

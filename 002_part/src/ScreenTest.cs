@@ -5,10 +5,10 @@ using UnityEngine;
 public class ScreenTest : UnityEngine.MonoBehaviour
 {
 	/// <summary>
-	/// Captured on first use of the class and not refreshed after orientation changes.
+	/// Read at Start and not refreshed after orientation changes.
 	/// </summary>
-	public static float camHeight = UnityEngine.Camera.main.orthographicSize;
-	public static float camWidth = camHeight * UnityEngine.Camera.main.aspect;
+	public static float camHeight;
+	public static float camWidth;
 	public static int width;
 	public static int height;
 	/// <summary>
@@ -20,6 +20,8 @@ public class ScreenTest : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
+		camHeight = UnityEngine.Camera.main.orthographicSize;
+		camWidth = camHeight * UnityEngine.Camera.main.aspect;
 		// Places this object 1.92 units in from the left edge of the view.
 		transform.position = new UnityEngine.Vector3((-camWidth + 1.92f), 0, 0);
 	}

@@ -29,11 +29,11 @@ public class Spawner : MonoBehaviour{
 								 
 	
 	[System.NonSerialized]
-	public static float camHeight = Camera.main.orthographicSize;
+	public static float camHeight;
 	[System.NonSerialized]
-	public static float camWidth = camHeight * Camera.main.aspect;
+	public static float camWidth;
 	[System.NonSerialized]
-	public static float scaleMulti = camWidth / 3.191279f;
+	public static float scaleMulti;
 	[System.NonSerialized]
 	public static Vector2 spawnPoint = new Vector2(0,0);
 	[System.NonSerialized]
@@ -61,6 +61,9 @@ public class Spawner : MonoBehaviour{
 	
 	// Use this for initialization
 	public virtual void Start () {
+		camHeight = Camera.main.orthographicSize;
+		camWidth = camHeight * Camera.main.aspect;
+		scaleMulti = camWidth / 3.191279f;
 		// Starting with nextSpawn at 0 makes the first spawn happen on the first frame after load.
 		lastSpawn = Time.timeSinceLevelLoad;
 		nextSpawn = 0;
