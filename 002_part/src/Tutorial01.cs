@@ -56,9 +56,9 @@ public class Tutorial01 : MonoBehaviour
 		
 		
 		btnStyle.alignment = TextAnchor.MiddleCenter;
-		// The button starts a third of the way across, is a full screen wide, and is two font
+		// The button runs from a third of the way across to the right edge, and is two font
 		// sizes tall.
-		if(GUI.Button( new Rect(Screen.width/3, (Screen.height / 30) * 2.9f - General.fontSize * 1.8f, Screen.width, General.fontSize*2), "next", btnStyle)) {
+		if(GUI.Button( new Rect(Screen.width/3, (Screen.height / 30) * 2.9f - General.fontSize * 1.8f, Screen.width - Screen.width/3, General.fontSize*2), "next", btnStyle)) {
 			Application.LoadLevel("Tutorial02");
 		}
 				
