@@ -54,12 +54,12 @@ public class GameManager : UnityEngine.MonoBehaviour
 		UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.UpperLeft;
 		scoreStyle.fontSize = (int)(General.fontSize * 1.5f);
 		ammoStyle.fontSize = (int)(General.fontSize * 1.5f);
-		UnityEngine.GUI.Label(new UnityEngine.Rect((float)(General.screenWidth / 20), 20, 750, 250), string.Empty + score.ToString(), scoreStyle);
+		UnityEngine.GUI.Label(new UnityEngine.Rect(General.screenWidth / 20, 20, 750, 250), string.Empty + score.ToString(), scoreStyle);
 		// A star marks a full magazine, when bullets equals maxBullets.
 		if (bullets == maxBullets)
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(General.screenWidth - General.screenWidth / 20 - 120), 20, 120, 250), "*" + bullets.ToString(), ammoStyle);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(General.screenWidth - General.screenWidth / 20 - 120, 20, 120, 250), "*" + bullets.ToString(), ammoStyle);
 		else
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(General.screenWidth - General.screenWidth / 20 - 120), 20, 120, 250), string.Empty + bullets.ToString(), ammoStyle);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(General.screenWidth - General.screenWidth / 20 - 120, 20, 120, 250), string.Empty + bullets.ToString(), ammoStyle);
 	}
 
 	public static void GameReset()
